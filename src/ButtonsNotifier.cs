@@ -252,6 +252,7 @@ public class ButtonsNotifier : MonoBehaviour
         if (rateCount >= 2)
         {
             PlayerPrefs.SetInt("gameLaunch", 0);
+            ratePopup.alpha = 1;
         }
         else
         {
@@ -280,12 +281,16 @@ public class ButtonsNotifier : MonoBehaviour
         bannerViewTop = new BannerView("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();
         bannerViewTop.LoadAd(request);
+        interstitial = new InterstitialAd("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX");
+        interstitial.OnAdLoaded += HandleAdLoaded;
+        interstitial.OnAdFailedToLoad += HandleAdFailedToLoad;
+        interstitial.LoadAd(request);
 
         ChartboostSDK.Chartboost.cacheMoreApps(ChartboostSDK.CBLocation.Default);
         ChartboostSDK.Chartboost.cacheRewardedVideo(ChartboostSDK.CBLocation.Default);
         Social.localUser.Authenticate((bool success) =>
         {
-            
+            ProcessAuthentication(success);
         });
 
     }
@@ -349,6 +354,7 @@ public class ButtonsNotifier : MonoBehaviour
     // Leader Board
     public void onLeaderBoard()
     {
+        Social.ShowLeaderboardUI();
     }
 
     public void showRewardVideo()

@@ -1,0 +1,45 @@
+using Xunit;
+
+public class AdsAndSocialTests : Launch
+{
+    [Fact]
+    public void RatePopupShowsOnEverySecondLaunch()
+    {
+        Assert.Equal(0, Scenes.Menu().ratePopup.alpha);
+        ButtonsNotifier menu = Relaunch();
+        Assert.Equal(1, menu.ratePopup.alpha);
+        menu.rateYes();
+        Assert.Equal(0, menu.ratePopup.alpha);
+        Assert.Contains("open market://details?id=com.oblavio.racing/", log.ToString());
+
+        Assert.Equal(0, Relaunch().ratePopup.alpha);
+        menu = Relaunch();
+        menu.rateNo();
+        Assert.Equal(0, menu.ratePopup.alpha);
+    }
+
+    [Fact]
+    public void InterstitialIsShownWhenLoadedUnlessAdsWereRemoved()
+    {
+        Scenes.Menu();
+        Assert.Contains("Ads: interstitial shown", log.ToString());
+        Scenes.Quit();
+        Assert.Contains("Ads: interstitial destroyed", log.ToString());
+
+        Shared.Instance.removeAdsDone(1);
+        log.GetStringBuilder().Clear();
+        Scenes.Menu();
+        Assert.Contains("Google Ad Loaded", log.ToString());
+        Assert.DoesNotContain("Ads: interstitial shown", log.ToString());
+    }
+
+    [Fact]
+    public void SignInReportsItsFailureAndTheLeaderboardIsAskedFor()
+    {
+        ButtonsNotifier menu = Scenes.Menu();
+        Assert.Contains("Failed to authenticate", log.ToString());
+
+        menu.onLeaderBoard();
+        Assert.Contains("leaderboard UI asked for", log.ToString());
+    }
+}
