@@ -584,14 +584,14 @@ public class ButtonsNotifier : MonoBehaviour
         tiltcontrolstate = PlayerPrefs.GetString("Controller", "isTilt").Equals("isTilt") ? ToggleButtonStates.Open : ToggleButtonStates.Closed;
         
         if (soundstate == ToggleButtonStates.Closed)
-            TweenAlpha.Begin(sound.gameObject, 0.0f, 0.0f);
+            TweenScale.Begin(sound.gameObject, 0.0f, Vector3.zero);
         else
-            TweenAlpha.Begin(sound.gameObject, 0.0f, 1.0f);
+            TweenScale.Begin(sound.gameObject, 0.0f, Vector3.one);
         
         if (musicstate == ToggleButtonStates.Closed)
-            TweenAlpha.Begin(music.gameObject, 0.0f, 0.0f);
+            TweenScale.Begin(music.gameObject, 0.0f, Vector3.zero);
         else
-            TweenAlpha.Begin(music.gameObject, 0.0f, 1.0f);
+            TweenScale.Begin(music.gameObject, 0.0f, Vector3.one);
 
         if (tiltcontrolstate == ToggleButtonStates.Open)
         {

@@ -34,11 +34,6 @@ public class UIButton : MonoBehaviour
 {
 }
 
-public static class TweenAlpha
-{
-    public static void Begin(GameObject go, float duration, float alpha) { go.GetComponent<UIRect>().alpha = alpha; }
-}
-
 public static class TweenScale
 {
     public static void Begin(GameObject go, float duration, Vector3 scale) { go.transform.localScale = scale; }
