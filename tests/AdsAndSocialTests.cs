@@ -42,4 +42,20 @@ public class AdsAndSocialTests : Launch
         menu.onLeaderBoard();
         Assert.Contains("leaderboard UI asked for", log.ToString());
     }
+
+    [Fact]
+    public void ACompletedRewardedVideoAdds500SavedCash()
+    {
+        ButtonsNotifier menu = Scenes.Menu();
+        menu.showRewardVideo();
+        Assert.Equal(new[] { "5500", "5500", "5500" }, new[] { menu.cashAmount.text, menu.cashAmtLevel.text, menu.cashAmtShop.text });
+        Assert.Equal("5500", Relaunch().cashAmount.text);
+    }
+
+    [Fact]
+    public void MoreGamesAsksChartboostForItsPage()
+    {
+        Scenes.Menu().onMoreGamesClick();
+        Assert.Contains("Chartboost: more apps shown at Default", log.ToString());
+    }
 }
