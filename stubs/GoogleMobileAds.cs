@@ -40,7 +40,8 @@ namespace GoogleMobileAds.Api
     {
         readonly string adUnitId;
         public event EventHandler<EventArgs> OnAdLoaded;
-        public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+        // nothing fails to load here
+        public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad { add { } remove { } }
 
         public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
 
