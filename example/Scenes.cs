@@ -6,8 +6,6 @@ using UnityEngine;
 
 public static class Scenes
 {
-    static readonly string[] moreButtons = { "Facebook", "Rating", "NoAds", "Restore" };
-
     // The main menu: one GameObject with the music, InApp and ButtonsNotifier, and one for each UI field.
     public static ButtonsNotifier Menu()
     {
@@ -34,8 +32,9 @@ public static class Scenes
         }
         // the more buttons stand in a column above the button that opens them
         notifier.MoreButtons.transform.localPosition = new Vector3(-400, -300, 0);
+        UI2DSprite[] moreButtons = { notifier.Facebook, notifier.Rating, notifier.NoAds, notifier.Restore };
         for (int i = 0; i < moreButtons.Length; i++)
-            Field<UI2DSprite>(notifier, moreButtons[i]).transform.localPosition = new Vector3(-400, -200 + 100 * i, 0);
+            moreButtons[i].transform.localPosition = new Vector3(-400, -200 + 100 * i, 0);
         Begin(objects);
         return notifier;
     }
@@ -86,11 +85,6 @@ public static class Scenes
         MethodInfo method = component.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
         if (method != null)
             method.Invoke(component, null);
-    }
-
-    public static T Field<T>(ButtonsNotifier notifier, string name)
-    {
-        return (T)typeof(ButtonsNotifier).GetField(name).GetValue(notifier);
     }
 
     // A GameObject with the widget; of the panels and popups, only MainMenu and Background are visible.

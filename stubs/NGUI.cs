@@ -11,21 +11,17 @@ public class UIPanel : UIRect
 {
 }
 
-public class UIWidget : UIRect
-{
-}
-
-public class UI2DSprite : UIWidget
+public class UI2DSprite : UIRect
 {
     public Sprite sprite2D;
 }
 
-public class UISprite : UIWidget
+public class UISprite : UIRect
 {
     public float fillAmount = 1;
 }
 
-public class UILabel : UIWidget
+public class UILabel : UIRect
 {
     public string text = "";
 }
