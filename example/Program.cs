@@ -55,20 +55,18 @@ static class Program
     // What a player sees of the menu.
     static void Show(ButtonsNotifier menu)
     {
-        List<string> visible = new List<string>(), shown = new List<string>(), labels = new List<string>(), buttons = new List<string>();
+        List<string> shown = new List<string>(), labels = new List<string>(), buttons = new List<string>();
         foreach (FieldInfo field in typeof(ButtonsNotifier).GetFields())
         {
             object value = field.GetValue(menu);
-            if (value is UIPanel panel && panel.alpha > 0)
-                visible.Add(field.Name);
-            else if (value is UI2DSprite sprite && sprite.alpha > 0 && sprite.transform.localScale.magnitude > 0)
+            if (value is UI2DSprite sprite && sprite.alpha > 0 && sprite.transform.localScale.magnitude > 0)
                 shown.Add(Describe(field.Name, sprite));
             else if (value is UILabel label)
                 labels.Add(field.Name + "=" + label.text);
             else if (value is UIButton uiButton && uiButton.enabled)
                 buttons.Add(field.Name);
         }
-        Console.WriteLine("visible: " + string.Join(" ", visible));
+        Console.WriteLine("visible: " + Scenes.Visible(menu));
         Console.WriteLine("shown: " + string.Join(" ", shown));
         Console.WriteLine("labels: " + string.Join(" ", labels));
         Console.WriteLine("bars: speed " + Bars(menu.speedBar) + " | handling " + Bars(menu.handlingBar) + " | braking " + Bars(menu.brakingBar));

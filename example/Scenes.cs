@@ -80,6 +80,16 @@ public static class Scenes
         Time.timeScale = 1;
     }
 
+    // The menu's panels and popups that a player sees.
+    public static string Visible(ButtonsNotifier menu)
+    {
+        List<string> visible = new List<string>();
+        foreach (FieldInfo field in typeof(ButtonsNotifier).GetFields())
+            if (field.GetValue(menu) is UIPanel panel && panel.alpha > 0)
+                visible.Add(field.Name);
+        return string.Join(" ", visible);
+    }
+
     public static void Send(Component component, string message)
     {
         MethodInfo method = component.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using Xunit;
 
 // Shared, PlayerPrefs and the engine's settings are static: one test at a time.
@@ -24,12 +23,6 @@ public abstract class Launch : IDisposable
     {
         Scenes.Quit();
         return Scenes.Menu();
-    }
-
-    // The menu's panels and popups that a player sees.
-    protected static string Visible(ButtonsNotifier menu)
-    {
-        return string.Join(" ", typeof(ButtonsNotifier).GetFields().Where(f => f.GetValue(menu) is UIPanel p && p.alpha > 0).Select(f => f.Name));
     }
 
     public void Dispose()

@@ -12,7 +12,7 @@ public class MenuTests : Launch
         Assert.Equal("01/01", menu.selectedCar.sprite2D.name);
         Assert.True(menu.nextBt.enabled);
         Assert.Equal(0, menu.carLock.alpha);
-        Assert.Equal("MainMenu Background", Visible(menu));
+        Assert.Equal("MainMenu Background", Scenes.Visible(menu));
         Assert.Equal("1000", menu.powerUpLabel1.text);
         Assert.Equal(1, menu.level2Locked.alpha);
         Assert.NotNull(PlayerPrefs.GetString("carlocked112", null));
@@ -50,13 +50,13 @@ public class MenuTests : Launch
     {
         ButtonsNotifier menu = Scenes.Menu();
         menu.OnSettingsClick();
-        Assert.Equal("Settings Background", Visible(menu));
+        Assert.Equal("Settings Background", Scenes.Visible(menu));
         menu.OnSettingsSoundClick();
         menu.OnSettingsMusicClick();
         menu.OnSettingsControl02Click();
         Assert.Equal(new[] { 0f, 0f }, new[] { AudioListener.volume, menu.audio[0].volume });
         menu.OnSettingsBackClick();
-        Assert.Equal("MainMenu Background", Visible(menu));
+        Assert.Equal("MainMenu Background", Scenes.Visible(menu));
 
         menu = Relaunch();
         Assert.Equal(new[] { 0f, 0f }, new[] { AudioListener.volume, menu.audio[0].volume });
@@ -98,18 +98,18 @@ public class MenuTests : Launch
     {
         ButtonsNotifier menu = Scenes.Menu();
         menu.OnRaceClick();
-        Assert.Equal("CarSelection Background", Visible(menu));
+        Assert.Equal("CarSelection Background", Scenes.Visible(menu));
         Assert.Contains("Chartboost: interstitial shown", log.ToString());
         menu.OnCarSelectionNextClick();
-        Assert.Equal("LevelSelection Background", Visible(menu));
+        Assert.Equal("LevelSelection Background", Scenes.Visible(menu));
         menu.OnLevelSelectionBackClick();
-        Assert.Equal("CarSelection Background", Visible(menu));
+        Assert.Equal("CarSelection Background", Scenes.Visible(menu));
         menu.OnCarSelectionBuyCashClick();
-        Assert.Equal("BuyCashSelection Background", Visible(menu));
+        Assert.Equal("BuyCashSelection Background", Scenes.Visible(menu));
         menu.OnBuyCashBackClick();
-        Assert.Equal("CarSelection Background", Visible(menu));
+        Assert.Equal("CarSelection Background", Scenes.Visible(menu));
         menu.OnCarSelectionBackClick();
-        Assert.Equal("MainMenu Background", Visible(menu));
+        Assert.Equal("MainMenu Background", Scenes.Visible(menu));
     }
 
     [Fact]
@@ -120,7 +120,7 @@ public class MenuTests : Launch
         log.GetStringBuilder().Clear();
 
         menu.OnRaceClick();
-        Assert.Equal("CarSelection Background", Visible(menu));
+        Assert.Equal("CarSelection Background", Scenes.Visible(menu));
         Assert.Equal("", log.ToString());
     }
 
@@ -198,7 +198,7 @@ public class MenuTests : Launch
 
         menu.onCarChangeLeft();
         menu.popupYesClicked();
-        Assert.Equal("MainMenu BuyCashSelection Background carLock", Visible(menu));
+        Assert.Equal("MainMenu BuyCashSelection Background carLock", Scenes.Visible(menu));
         Assert.Equal("50000", Shared.Instance.carLocked[2]);
     }
 
@@ -242,7 +242,7 @@ public class MenuTests : Launch
         Assert.False(menu.powerUp1Bt.enabled || menu.powerUp2Bt.enabled || menu.powerUp3Bt.enabled);
 
         menu.upgradeSpeed();
-        Assert.Equal("MainMenu BuyCashSelection Background", Visible(menu));
+        Assert.Equal("MainMenu BuyCashSelection Background", Scenes.Visible(menu));
     }
 
     [Fact]
@@ -253,7 +253,7 @@ public class MenuTests : Launch
         menu.OnCarSelectionNextClick();
         menu.OnLevelSelectionNextClick();
 
-        Assert.Equal("loadingPanel", Visible(menu));
+        Assert.Equal("loadingPanel", Scenes.Visible(menu));
         Assert.Equal("01", Shared.Instance.env);
         Assert.Contains("Application: load level 1", log.ToString());
     }
@@ -265,9 +265,9 @@ public class MenuTests : Launch
         menu.OnRaceClick();
         menu.OnCarSelectionNextClick();
         menu.OnLevelSelectionNextClick3();
-        Assert.Equal("BuyCashSelection Background", Visible(menu));
+        Assert.Equal("BuyCashSelection Background", Scenes.Visible(menu));
         menu.OnBuyCashBackClick();
-        Assert.Equal("LevelSelection Background", Visible(menu));
+        Assert.Equal("LevelSelection Background", Scenes.Visible(menu));
         menu.OnLevelSelectionNextClick2();
         Assert.Equal(1, menu.popupLevel.alpha);
         menu.onLevelPopupNo();
