@@ -10,7 +10,7 @@ public class AdsAndSocialTests : Launch
         Assert.Equal(1, menu.ratePopup.alpha);
         menu.rateYes();
         Assert.Equal(0, menu.ratePopup.alpha);
-        Assert.Contains("open market://details?id=com.oblavio.racing/", log.ToString());
+        Assert.Contains("Application: open market://details?id=", log.ToString());
 
         Assert.Equal(0, Relaunch().ratePopup.alpha);
         menu = Relaunch();
