@@ -280,7 +280,8 @@ public class ButtonsNotifier : MonoBehaviour
         // Google Ad Banner
         bannerViewTop = new BannerView("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();
-        bannerViewTop.LoadAd(request);
+        if (Shared.Instance.isRemoveAdsDone() == 0)
+            bannerViewTop.LoadAd(request);
         interstitial = new InterstitialAd("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX");
         interstitial.OnAdLoaded += HandleAdLoaded;
         interstitial.OnAdFailedToLoad += HandleAdFailedToLoad;
@@ -745,7 +746,8 @@ public class ButtonsNotifier : MonoBehaviour
         // Banner Ad
         bannerViewTop = new BannerView("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();
-        bannerViewTop.LoadAd(request);
+        if (Shared.Instance.isRemoveAdsDone() == 0)
+            bannerViewTop.LoadAd(request);
     }
 
     public void OnCarSelectionNextClick()
@@ -756,7 +758,8 @@ public class ButtonsNotifier : MonoBehaviour
         // Banner Ad
         bannerViewTop = new BannerView("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();
-        bannerViewTop.LoadAd(request);
+        if (Shared.Instance.isRemoveAdsDone() == 0)
+            bannerViewTop.LoadAd(request);
     }
     
     public void OnLevelSelectionBackClick()
@@ -767,7 +770,8 @@ public class ButtonsNotifier : MonoBehaviour
         // Banner Ad
         bannerViewTop = new BannerView("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();
-        bannerViewTop.LoadAd(request);
+        if (Shared.Instance.isRemoveAdsDone() == 0)
+            bannerViewTop.LoadAd(request);
     }
     
     public void OnLevelSelectionNextClick()
@@ -833,6 +837,7 @@ public class ButtonsNotifier : MonoBehaviour
             loadingPanel.alpha = 1;
             Shared.Instance.env = "02";
             Application.LoadLevelAsync(1);
+            bannerViewTop.Destroy();
         }
     }
     public void OnLevelSelectionNextClick3()
@@ -861,6 +866,7 @@ public class ButtonsNotifier : MonoBehaviour
             loadingPanel.alpha = 1;
             Shared.Instance.env = "03";
             Application.LoadLevelAsync(1);
+            bannerViewTop.Destroy();
         }
     }
 
@@ -1145,7 +1151,7 @@ public class ButtonsNotifier : MonoBehaviour
             }
             carPowerUps();
         }
-        else if (Shared.Instance.currency >= carcolor && float.Parse(Shared.Instance.carColor[currentColor]) > 0)
+        else if (carLocked <= 0 && Shared.Instance.currency >= carcolor && float.Parse(Shared.Instance.carColor[currentColor]) > 0)
         {
             Shared.Instance.carColor[currentColor] = "0";
             Shared.Instance.storeCarColor(currentCar.ToString());

@@ -113,15 +113,20 @@ public class MenuTests : Launch
     }
 
     [Fact]
-    public void RaceShowsNoAdsOnceAdsWereRemoved()
+    public void MenusShowNoAdsOnceAdsWereRemoved()
     {
         Shared.Instance.removeAdsDone(1);
         ButtonsNotifier menu = Scenes.Menu();
+        Assert.DoesNotContain("Ads: banner", log.ToString());
         log.GetStringBuilder().Clear();
 
         menu.OnRaceClick();
         Assert.Equal("CarSelection Background", Scenes.Visible(menu));
         Assert.Equal("", log.ToString());
+        menu.OnCarSelectionNextClick();
+        menu.OnLevelSelectionBackClick();
+        menu.OnCarSelectionBackClick();
+        Assert.DoesNotContain("loaded", log.ToString());
     }
 
     [Fact]
@@ -203,6 +208,20 @@ public class MenuTests : Launch
     }
 
     [Fact]
+    public void PopupYesBuysNoColourOfACarThePlayerCannotAfford()
+    {
+        ButtonsNotifier menu = Scenes.Menu();
+        for (int i = 0; i < 4; i++)
+            menu.onCarPaintChangeLeft();
+        menu.onCarChangeLeft();
+
+        menu.popupYesClicked();
+        Assert.Equal("5000", menu.cashAmount.text);
+        Assert.False(menu.nextBt.enabled);
+        Assert.Equal("MainMenu BuyCashSelection Background carLock", Scenes.Visible(menu));
+    }
+
+    [Fact]
     public void AnUpgradePaysItsTierAndRaisesTheStat()
     {
         ButtonsNotifier menu = Scenes.Menu();
@@ -277,9 +296,11 @@ public class MenuTests : Launch
         menu.onLevelPopupYes();
         Assert.Equal("0", menu.cashAmtLevel.text);
         Assert.Equal(0, menu.level2Locked.alpha);
+        log.GetStringBuilder().Clear();
         menu.OnLevelSelectionNextClick2();
         Assert.Equal("02", Shared.Instance.env);
         Assert.Equal(1, menu.loadingPanel.alpha);
+        Assert.Contains("Ads: banner destroyed", log.ToString());
 
         PlayerPrefs.SetFloat("dollar", 10000);
         menu = Relaunch();
@@ -287,7 +308,9 @@ public class MenuTests : Launch
         menu.OnLevelSelectionNextClick3();
         menu.onLevelPopupYes();
         Assert.Equal("0", menu.cashAmtLevel.text);
+        log.GetStringBuilder().Clear();
         menu.OnLevelSelectionNextClick3();
         Assert.Equal("03", Shared.Instance.env);
+        Assert.Contains("Ads: banner destroyed", log.ToString());
     }
 }
