@@ -318,9 +318,6 @@ public class Shared : MonoBehaviour {
 		List <List <string>> car2PowerUps = new List <List <string>> ();
 		List <List <string>> car3PowerUps = new List <List <string>> ();
 		List <List <string>> car4PowerUps = new List <List <string>> ();
-		List<string> powerup1 = new List<string>();
-		List<string> powerup2 = new List<string>();
-		List<string> powerup3 = new List<string>();
 		car1PowerUps.Add(carsStructure[0]["powerup1"]);
 		car1PowerUps.Add(carsStructure[0]["powerup2"]);
 		car1PowerUps.Add(carsStructure[0]["powerup3"]);
