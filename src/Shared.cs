@@ -540,109 +540,109 @@ public class Shared : MonoBehaviour {
 
 	public void unlockPowerups(){
 
-		List<Dictionary<string,List<string>>> carsStructure1 = new List<Dictionary<string,List<string>>>();
+		List<Dictionary<string,List<string>>> carsStructure = new List<Dictionary<string,List<string>>>();
 		//car 1 powerups
 		//setting default price will be used later and stored along with the number, on the basis of whether the player unlocks the powerup or increases the number
-		List<string> powerup1_11 = new List<string> ();
-		List<string> powerup1_12 = new List<string> ();
-		List<string> powerup1_13 = new List<string> ();
-		List <List <string>> car1PowerUps1 = new List <List <string>> ();
-		Dictionary<string,List<string>> car1PowerUp1 = new Dictionary<string, List<string>> ();
+		List<string> powerup1 = new List<string> ();
+		List<string> powerup2 = new List<string> ();
+		List<string> powerup3 = new List<string> ();
+		List <List <string>> car1PowerUps = new List <List <string>> ();
+		Dictionary<string,List<string>> car1PowerUp = new Dictionary<string, List<string>> ();
 		List <List <List <string>>> carPowerUps = new List <List <List <string>>> ();
 
-		powerup1_11.Add("0");//present
-		powerup1_11.Add("0");//number
-		powerup1_11.Add("0");//nitrous
-		powerup1_12.Add("0");//present
-		powerup1_12.Add("0");//number
-		powerup1_12.Add("0");//mine
-		powerup1_13.Add("0");//present
-		powerup1_13.Add("0");//number
-		powerup1_13.Add("0");//hp boost
-		car1PowerUps1.Add(powerup1_11);
-		car1PowerUps1.Add(powerup1_12);
-		car1PowerUps1.Add(powerup1_13);
-		carPowerUps.Add(car1PowerUps1);
-		car1PowerUp1.Add("powerup1", powerup1_11);
-		car1PowerUp1.Add("powerup2",powerup1_12);
-		car1PowerUp1.Add("powerup3",powerup1_13);
-		carsStructure1.Add(car1PowerUp1);
+		powerup1.Add("0");//present
+		powerup1.Add("0");//number
+		powerup1.Add("0");//nitrous
+		powerup2.Add("0");//present
+		powerup2.Add("0");//number
+		powerup2.Add("0");//mine
+		powerup3.Add("0");//present
+		powerup3.Add("0");//number
+		powerup3.Add("0");//hp boost
+		car1PowerUps.Add(powerup1);
+		car1PowerUps.Add(powerup2);
+		car1PowerUps.Add(powerup3);
+		carPowerUps.Add(car1PowerUps);
+		car1PowerUp.Add("powerup1", powerup1);
+		car1PowerUp.Add("powerup2",powerup2);
+		car1PowerUp.Add("powerup3",powerup3);
+		carsStructure.Add(car1PowerUp);
 
 		//car 2 powerups
-		powerup1_11 = new List<string> ();
-		powerup1_12 = new List<string> ();
-		powerup1_13 = new List<string> ();
-		car1PowerUp1 = new Dictionary<string, List<string>> ();
-		car1PowerUps1 = new List <List <string>> ();
+		powerup1 = new List<string> ();
+		powerup2 = new List<string> ();
+		powerup3 = new List<string> ();
+		car1PowerUp = new Dictionary<string, List<string>> ();
+		car1PowerUps = new List <List <string>> ();
 
-		powerup1_11.Add("0");
-		powerup1_11.Add("0");
-		powerup1_11.Add("0");//nitrous
-		powerup1_12.Add("0");
-		powerup1_12.Add("0");
-		powerup1_12.Add("0");//mine
-		powerup1_13.Add("0");
-		powerup1_13.Add("0");
-		powerup1_13.Add("0");//hp boost
-		car1PowerUps1.Add(powerup1_11);
-		car1PowerUps1.Add(powerup1_12);
-		car1PowerUps1.Add(powerup1_13);
-		carPowerUps.Add(car1PowerUps1);
-		car1PowerUp1.Add("powerup1", powerup1_11);
-		car1PowerUp1.Add("powerup2",powerup1_12);
-		car1PowerUp1.Add("powerup3",powerup1_13);
-		carsStructure1.Add(car1PowerUp1);
+		powerup1.Add("0");
+		powerup1.Add("0");
+		powerup1.Add("0");//nitrous
+		powerup2.Add("0");
+		powerup2.Add("0");
+		powerup2.Add("0");//mine
+		powerup3.Add("0");
+		powerup3.Add("0");
+		powerup3.Add("0");//hp boost
+		car1PowerUps.Add(powerup1);
+		car1PowerUps.Add(powerup2);
+		car1PowerUps.Add(powerup3);
+		carPowerUps.Add(car1PowerUps);
+		car1PowerUp.Add("powerup1", powerup1);
+		car1PowerUp.Add("powerup2",powerup2);
+		car1PowerUp.Add("powerup3",powerup3);
+		carsStructure.Add(car1PowerUp);
 
 		//car 3 powerups
-		powerup1_11 = new List<string> ();
-		powerup1_12 = new List<string> ();
-		powerup1_13 = new List<string> ();
-		car1PowerUp1 = new Dictionary<string, List<string>> ();
-		car1PowerUps1 = new List <List <string>> ();
+		powerup1 = new List<string> ();
+		powerup2 = new List<string> ();
+		powerup3 = new List<string> ();
+		car1PowerUp = new Dictionary<string, List<string>> ();
+		car1PowerUps = new List <List <string>> ();
 
-		powerup1_11.Add("0");
-		powerup1_11.Add("0");
-		powerup1_11.Add("0");//nitrous
-		powerup1_12.Add("0");
-		powerup1_12.Add("0");
-		powerup1_12.Add("0");//mine
-		powerup1_13.Add("0");
-		powerup1_13.Add("0");
-		powerup1_13.Add("0");//hp boost
-		car1PowerUps1.Add(powerup1_11);
-		car1PowerUps1.Add(powerup1_12);
-		car1PowerUps1.Add(powerup1_13);
-		carPowerUps.Add(car1PowerUps1);
-		car1PowerUp1.Add("powerup1", powerup1_11);
-		car1PowerUp1.Add("powerup2",powerup1_12);
-		car1PowerUp1.Add("powerup3",powerup1_13);
-		carsStructure1.Add(car1PowerUp1);
+		powerup1.Add("0");
+		powerup1.Add("0");
+		powerup1.Add("0");//nitrous
+		powerup2.Add("0");
+		powerup2.Add("0");
+		powerup2.Add("0");//mine
+		powerup3.Add("0");
+		powerup3.Add("0");
+		powerup3.Add("0");//hp boost
+		car1PowerUps.Add(powerup1);
+		car1PowerUps.Add(powerup2);
+		car1PowerUps.Add(powerup3);
+		carPowerUps.Add(car1PowerUps);
+		car1PowerUp.Add("powerup1", powerup1);
+		car1PowerUp.Add("powerup2",powerup2);
+		car1PowerUp.Add("powerup3",powerup3);
+		carsStructure.Add(car1PowerUp);
 
 
 		//car 4 powerups
-		powerup1_11 = new List<string> ();
-		powerup1_12 = new List<string> ();
-		powerup1_13 = new List<string> ();
-		car1PowerUp1 = new Dictionary<string, List<string>> ();
-		car1PowerUps1 = new List <List <string>> ();
+		powerup1 = new List<string> ();
+		powerup2 = new List<string> ();
+		powerup3 = new List<string> ();
+		car1PowerUp = new Dictionary<string, List<string>> ();
+		car1PowerUps = new List <List <string>> ();
 
-		powerup1_11.Add("0");
-		powerup1_11.Add("0");
-		powerup1_11.Add("0");//nitrous
-		powerup1_12.Add("0");
-		powerup1_12.Add("0");
-		powerup1_12.Add("0");//mine
-		powerup1_13.Add("0");
-		powerup1_13.Add("0");
-		powerup1_13.Add("0");//hp boost
-		car1PowerUps1.Add(powerup1_11);
-		car1PowerUps1.Add(powerup1_12);
-		car1PowerUps1.Add(powerup1_13);
-		carPowerUps.Add(car1PowerUps1);
-		car1PowerUp1.Add("powerup1", powerup1_11);
-		car1PowerUp1.Add("powerup2",powerup1_12);
-		car1PowerUp1.Add("powerup3",powerup1_13);
-		carsStructure1.Add(car1PowerUp1);
+		powerup1.Add("0");
+		powerup1.Add("0");
+		powerup1.Add("0");//nitrous
+		powerup2.Add("0");
+		powerup2.Add("0");
+		powerup2.Add("0");//mine
+		powerup3.Add("0");
+		powerup3.Add("0");
+		powerup3.Add("0");//hp boost
+		car1PowerUps.Add(powerup1);
+		car1PowerUps.Add(powerup2);
+		car1PowerUps.Add(powerup3);
+		carPowerUps.Add(car1PowerUps);
+		car1PowerUp.Add("powerup1", powerup1);
+		car1PowerUp.Add("powerup2",powerup2);
+		car1PowerUp.Add("powerup3",powerup3);
+		carsStructure.Add(car1PowerUp);
 		System.Environment.SetEnvironmentVariable("MONO_REFLECTION_SERIALIZER",  "yes");
 		BinaryFormatter bformatter = new BinaryFormatter();
 		MemoryStream writeStream = new MemoryStream();
